@@ -1,4 +1,3 @@
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -14,7 +13,7 @@ using System.Net.Mail;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace Prilelin
+namespace PrileLin
 {
     public partial class Form1 : DevExpress.XtraEditors.XtraForm
     {
@@ -510,6 +509,81 @@ namespace Prilelin
                     System.IO.File.AppendAllText(filepath + "\\Greska.txt", "Greška: " + DateTime.Now.ToString() + ex.Message + Environment.NewLine);
                 }
                 EmailSlanje(filepath + "\\Greska.txt", filepath + "\\" + "Log" + taskName + ".txt");
+            }
+        }
+
+        /// <summary>
+        /// True when another task runs at the given time. The time stands in each task file on
+        /// the line after the schedule type, or after the date for a one-off task.
+        /// </summary>
+        private bool proveriVreme(string time, string taskName)
+        {
+            if (time.CompareTo("") == 0)
+                return false;
+            foreach (var fi in new DirectoryInfo(filepath).EnumerateFiles(files, SearchOption.TopDirectoryOnly))
+            {
+                if (fi.Name.Substring(0, fi.Name.Length - 4).CompareTo(taskName) == 0)
+                    continue;
+                string[] lines = System.IO.File.ReadAllLines(filepath + "\\" + fi.Name);
+                int timeLine = lines.Length > 6 && lines[6].TrimEnd().CompareTo(comboBoxEdit1.Items[0].ToString()) == 0 ? 8 : 7;
+                if (lines.Length > timeLine && lines[timeLine].TrimEnd().CompareTo(time) == 0)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Uploads the folder source into the WebDAV collection url: each file by PUT, each
+        /// subfolder by MKCOL when it is not there yet and then its contents.
+        /// </summary>
+        private void recursiveDirectory(string source, string url, string taskName)
+        {
+            foreach (string file in Directory.GetFiles(source))
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url + "/" + Path.GetFileName(file));
+                request.Credentials = new NetworkCredential(szUsername, szPassword);
+                request.Method = "PUT";
+                byte[] content = System.IO.File.ReadAllBytes(file);
+                request.ContentLength = content.Length;
+                using (Stream stream = request.GetRequestStream())
+                {
+                    stream.Write(content, 0, content.Length);
+                }
+                request.GetResponse().Close();
+                System.IO.File.AppendAllText(filepath + "\\" + "Log" + taskName + ".txt", "Fajl: " + file + " vreme: " + DateTime.Now.ToString() + Environment.NewLine);
+            }
+            foreach (string directory in Directory.GetDirectories(source))
+            {
+                string directoryUrl = url + "/" + Path.GetFileName(directory);
+                HttpWebRequest requestDir = (HttpWebRequest)WebRequest.Create(directoryUrl);
+                requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
+                requestDir.Method = "MKCOL";
+                try
+                {
+                    requestDir.GetResponse().Close();
+                }
+                catch (WebException ex) when ((ex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.MethodNotAllowed)
+                {
+                    // 405: the collection is there already.
+                }
+                recursiveDirectory(directory, directoryUrl, taskName);
+            }
+        }
+
+        /// <summary>
+        /// Mails the error file and the task's log to the administrator through the SMTP server
+        /// that the program's configuration names.
+        /// </summary>
+        private void EmailSlanje(string errorFile, string logFile)
+        {
+            using (MailMessage mail = new MailMessage(mailFrom, emailAdmin))
+            using (SmtpClient smtp = new SmtpClient())
+            {
+                mail.Subject = "Prilelin: greška prilikom backupa";
+                mail.Body = "Greška prilikom backupa " + DateTime.Now.ToString() + ". Greška i log su u prilogu.";
+                mail.Attachments.Add(new Attachment(errorFile));
+                mail.Attachments.Add(new Attachment(logFile));
+                smtp.Send(mail);
             }
         }
     }

@@ -1,6 +1,3 @@
-using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
@@ -13,7 +10,7 @@ using Microsoft.Office.Interop.Outlook;
 using System.Text;
 using System.Web;
 
-namespace Prilelin
+namespace PrileLin
 {
     public partial class Form1 : DevExpress.XtraEditors.XtraForm
     {
@@ -333,7 +330,7 @@ namespace Prilelin
                     SW.Dispose();
                 }
                 // The balloon is raised from this handler, so it appears only after an error.
-                trayIcon.Icon = new Icon(Prilelin.Properties.Resources.Backup___Successful,
+                trayIcon.Icon = new Icon(PrileLin.Properties.Resources.Backup___Successful,
                                                 40, 40);
                 trayIcon.BalloonTipTitle = "Prilelin";
                 trayIcon.BalloonTipText = "Kraj mail backupa." + Environment.NewLine + DateTime.Now;

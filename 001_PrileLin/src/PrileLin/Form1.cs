@@ -4,18 +4,16 @@ using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
-using SmartNet;
 using System.Security.Cryptography;
 using System.Security;
 using System.Security.Principal;
 using System.Security.AccessControl;
-using SynchronizationSample;
 
-namespace Prilelin
+namespace PrileLin
 {
     public partial class Form1 : XtraForm
     {
-        private string filepath = @"c:\USERS\" + userName + @"\AppData\Local\Prilelin\Zadaci";
+        private string filepath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\Prilelin\Zadaci";
         private string files = "*.zad";
         private string emailAdmin = "system@notify.example";
         private string mailFrom = "notification@notify.example";
@@ -39,6 +37,7 @@ namespace Prilelin
         public Form1()
         {
             InitializeComponent();
+            Directory.CreateDirectory(filepath);
             dtMailBackup.Columns.Add(new DataColumn("Naziv", typeof(string)));
             dtMailBackup.PrimaryKey = new DataColumn[] { dtMailBackup.Columns["Naziv"] };
         }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PrileLin.Controls
+{
+    public class BELMETOCheckBox : CheckBox
+    {
+    }
+}
