@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PrileLin;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PrileLin.Tests
+{
+    /// <summary>
+    /// The program's main window, opened as the program opens it on a tasks folder that holds
+    /// only the given task files. Message boxes that it opens are read and closed as a user
+    /// closes them; other dialogs are handed to Answer.
+    /// </summary>
+    sealed class MainWindow : IDisposable
+    {
+        public static readonly string TasksFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/Prilelin/Zadaci";
+
+        public readonly Form1 Form;
+        public readonly List<string> Messages = new List<string>();
+        public Action<Form> Answer;
+
+        public MainWindow(params string[] tasks)
+        {
+            if (Directory.Exists(TasksFolder))
+                Directory.Delete(TasksFolder, true);
+            Directory.CreateDirectory(TasksFolder);
+            for (int i = 0; i < tasks.Length; i += 2)
+                File.WriteAllText(TasksFolder + "/" + tasks[i] + ".zad", tasks[i + 1]);
+            Form = Program.CreateMainWindow();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        /// <summary>
+        /// Clicks the named button, answering the dialogs that the click opens.
+        /// </summary>
+        public void Click(string button)
+        {
+            Timer watcher = new Timer { Interval = 50 };
+            watcher.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Visible).ToList())
+                {
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text == null)
+                    {
+                        Answer(dialog);
+                        continue;
+                    }
+                    Messages.Add((string)text.GetValue(dialog));
+                    dialog.Close();
+                }
+            };
+            watcher.Start();
+            Get<Button>(button).PerformClick();
+            watcher.Dispose();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The grid's rows as the user sees them: the shown column of each row.
+        /// </summary>
+        public string[] Rows()
+        {
+            return Get<DataGridView>("gridControl1").Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["Naziv"].Value).ToArray();
+        }
+
+        public void Pick(int row)
+        {
+            DataGridView grid = Get<DataGridView>("gridControl1");
+            grid.CurrentCell = grid.Rows[row].Cells["Naziv"];
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}
