@@ -37,7 +37,12 @@ namespace PrileLin.Tests
 
         public T Get<T>(string name)
         {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            return Field<T>(Form, name);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>
@@ -45,6 +50,12 @@ namespace PrileLin.Tests
         /// </summary>
         public void Click(string button)
         {
+            Click(Get<Button>(button));
+        }
+
+        public void Click(Button button)
+        {
+            bool answering = false;
             Timer watcher = new Timer { Interval = 50 };
             watcher.Tick += delegate
             {
@@ -53,7 +64,13 @@ namespace PrileLin.Tests
                     FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text == null)
                     {
-                        Answer(dialog);
+                        // Answered from the message loop, not inside Tick: Mono does not tick a
+                        // timer again while its Tick runs, and the answer may open a message box.
+                        if (!answering)
+                        {
+                            answering = true;
+                            Form.BeginInvoke((Action)(() => { Answer(dialog); answering = false; }));
+                        }
                         continue;
                     }
                     Messages.Add((string)text.GetValue(dialog));
@@ -61,7 +78,7 @@ namespace PrileLin.Tests
                 }
             };
             watcher.Start();
-            Get<Button>(button).PerformClick();
+            button.PerformClick();
             watcher.Dispose();
             Application.DoEvents();
         }

@@ -128,7 +128,7 @@ namespace PrileLin
             this.label13.Location = new System.Drawing.Point(10, 25);
             this.label13.Size = new System.Drawing.Size(60, 20);
             this.label13.Text = "Vreme:";
-            this.label14.Location = new System.Drawing.Point(10, 53);
+            this.label14.Location = new System.Drawing.Point(245, 25);
             this.label14.Size = new System.Drawing.Size(60, 20);
             this.label14.Text = "Dani:";
             this.label15.Location = new System.Drawing.Point(5, 8);
@@ -266,9 +266,9 @@ namespace PrileLin
             "Petak",
             "Subota",
             "Nedelja"});
-            this.checkedListBoxControl1.Location = new System.Drawing.Point(75, 50);
+            this.checkedListBoxControl1.Location = new System.Drawing.Point(300, 22);
             this.checkedListBoxControl1.Name = "checkedListBoxControl1";
-            this.checkedListBoxControl1.Size = new System.Drawing.Size(150, 100);
+            this.checkedListBoxControl1.Size = new System.Drawing.Size(150, 122);
             // 
             // simpleButton3
             // 
