@@ -391,6 +391,7 @@ namespace PrileLin
                                     requestDir.PreAuthenticate = true;
                                     requestDir.Method = "MKCOL";
                                     HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
+                                    response1.Close();
                                 }
                             }
                             catch (WebException ex1)
@@ -401,6 +402,7 @@ namespace PrileLin
                                 requestDir.PreAuthenticate = true;
                                 requestDir.Method = "MKCOL";
                                 HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
+                                response1.Close();
 
                             }
                             finally
@@ -429,6 +431,7 @@ namespace PrileLin
                                 requestDir.PreAuthenticate = true;
                                 requestDir.Method = "MKCOL";
                                 HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
+                                response1.Close();
                             }
                         }
                         catch (WebException ex1)
@@ -439,6 +442,7 @@ namespace PrileLin
                             requestDir.PreAuthenticate = true;
                             requestDir.Method = "MKCOL";
                             HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
+                            response1.Close();
 
                         }
                         finally
@@ -576,13 +580,16 @@ namespace PrileLin
         /// </summary>
         private void EmailSlanje(string errorFile, string logFile)
         {
+            // The attachments are disposed here so that the log can be written again afterwards.
             using (MailMessage mail = new MailMessage(mailFrom, emailAdmin))
+            using (Attachment error = new Attachment(errorFile))
+            using (Attachment log = new Attachment(logFile))
             using (SmtpClient smtp = new SmtpClient())
             {
                 mail.Subject = "Prilelin: greška prilikom backupa";
                 mail.Body = "Greška prilikom backupa " + DateTime.Now.ToString() + ". Greška i log su u prilogu.";
-                mail.Attachments.Add(new Attachment(errorFile));
-                mail.Attachments.Add(new Attachment(logFile));
+                mail.Attachments.Add(error);
+                mail.Attachments.Add(log);
                 smtp.Send(mail);
             }
         }
