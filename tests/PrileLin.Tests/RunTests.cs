@@ -1,0 +1,129 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PrileLin.Tests
+{
+    /// <summary>
+    /// "Pokreni" against the stand-in servers that test.sh starts under $STANDINS.
+    /// </summary>
+    public class RunTests
+    {
+        static readonly string Standins = Environment.GetEnvironmentVariable("STANDINS");
+        const string WebDav = "https://localhost:8443/owncloud/remote.php/webdav";
+
+        static string Task(string source, string server, string serverFolder, string password = "lozinka")
+        {
+            return "Opis\n" + source + "\nkorisnik\n" + password + "\n" + server + "\n" + serverFolder + "\nDnevno\n02:00\n";
+        }
+
+        /// <summary>
+        /// A folder to back up, with a subfolder inside a subfolder.
+        /// </summary>
+        static string Source()
+        {
+            string source = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(source + "/sub/deeper");
+            File.WriteAllText(source + "/a.txt", "A");
+            File.WriteAllText(source + "/sub/b.txt", "B");
+            File.WriteAllText(source + "/sub/deeper/c.txt", "C");
+            return source;
+        }
+
+        /// <summary>
+        /// Picks the task, clicks "Pokreni" once or more and waits until the run has ended.
+        /// </summary>
+        static string Run(MainWindow window, string task, int clicks = 1)
+        {
+            window.Pick(Array.IndexOf(window.Rows(), task));
+            for (int i = 0; i < clicks; i++)
+                window.Click("simpleButton4");
+            string log = MainWindow.TasksFolder + "/Log" + task + ".txt";
+            Stopwatch waited = Stopwatch.StartNew();
+            while (File.Exists(MainWindow.TasksFolder + "/" + task + ".act") || !File.Exists(log) || !File.ReadAllText(log).Contains("Kraj zadatka"))
+            {
+                Assert.True(waited.Elapsed.TotalSeconds < 60, "the run did not end");
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return File.ReadAllText(log);
+        }
+
+        [Fact]
+        public void WebDavRunUploadsTheFolderIntoANestedServerFolder()
+        {
+            using (MainWindow window = new MainWindow("Webdav", Task(Source(), WebDav, "run/nested")))
+            {
+                string log = Run(window, "Webdav", 2);
+                Assert.Single(log.Split('\n'), line => line.StartsWith("Početak zadatka: Webdav"));
+                foreach (string file in new[] { "a.txt", "sub/b.txt", "sub/deeper/c.txt" })
+                {
+                    Assert.Contains(Path.GetFileName(file), log);
+                    Assert.Equal(file.Substring(file.Length - 5, 1).ToUpper(), File.ReadAllText(Standins + "/webdav/run/nested/" + file));
+                }
+                Assert.DoesNotContain("Greška", log);
+                log = Run(window, "Webdav");
+                Assert.DoesNotContain("Greška", log);
+                Assert.Contains("c.txt", log);
+            }
+        }
+
+        [Fact]
+        public void ZipFtpRunStoresTheZippedFolderOnTheFtpServer()
+        {
+            Directory.CreateDirectory(Standins + "/ftp/zip");
+            using (MainWindow window = new MainWindow("Zip", Task(Source(), "ZIPftp.localhost:2121", "zip")))
+            {
+                Assert.DoesNotContain("Greška", Run(window, "Zip"));
+                string zip = Directory.GetFiles(Standins + "/ftp/zip").Single();
+                Assert.EndsWith(".zip", zip);
+                using (ZipArchive archive = ZipFile.OpenRead(zip))
+                    Assert.Equal(new[] { "a.txt", "sub/b.txt", "sub/deeper/c.txt" }, archive.Entries.Select(entry => entry.FullName.Replace('\\', '/')).OrderBy(name => name));
+            }
+        }
+
+        [Fact]
+        public void FailedRunIsLoggedAndMailedToTheAdministrator()
+        {
+            using (MainWindow window = new MainWindow("Pogresna", Task(Source(), WebDav, "x", "pogresna"), "Kratak", Task(Source(), "ftp", "x")))
+            {
+                foreach (string task in new[] { "Pogresna", "Kratak" })
+                    Assert.Contains("Greška: ", Run(window, task));
+                Assert.Equal(2, File.ReadAllLines(MainWindow.TasksFolder + "/Greska.txt").Count(line => line.StartsWith("Greška: ")));
+                string[] mails = Directory.GetFiles(Standins + "/mail").Select(File.ReadAllText).Where(mail => mail.Contains("attachment; filename=LogPogresna.txt") || mail.Contains("attachment; filename=LogKratak.txt")).ToArray();
+                Assert.Equal(2, mails.Length);
+                foreach (string mail in mails)
+                {
+                    Assert.Contains("From: notification@notify.example", mail);
+                    Assert.Contains("To: system@notify.example", mail);
+                    Assert.Contains("attachment; filename=Greska.txt", mail);
+                }
+            }
+        }
+
+        [Fact]
+        public void RunArchivesTheOlderLogAfterTheFiveNewestArchives()
+        {
+            using (MainWindow window = new MainWindow("Arhiva", Task(Source(), WebDav, "arhiva")))
+            {
+                File.WriteAllText(MainWindow.TasksFolder + "/LogArhiva.txt", "stari log");
+                for (int i = 0; i < 7; i++)
+                {
+                    File.WriteAllText(MainWindow.TasksFolder + "/LogARHIVA_" + i + ".txt", "arhiva " + i);
+                    File.SetLastWriteTime(MainWindow.TasksFolder + "/LogARHIVA_" + i + ".txt", DateTime.Now.AddDays(i - 10));
+                }
+                Run(window, "Arhiva");
+                // The pattern is upper-case, so on a case-sensitive file system it leaves out the
+                // live log: the five newest earlier archives stay and the log is added to them.
+                string[] archives = Directory.GetFiles(MainWindow.TasksFolder, "LogARHIVA_*.txt").Select(File.ReadAllText).ToArray();
+                Assert.Equal(new[] { "arhiva 2", "arhiva 3", "arhiva 4", "arhiva 5", "arhiva 6", "stari log" }, archives.OrderBy(text => text));
+                Assert.DoesNotContain("stari log", File.ReadAllText(MainWindow.TasksFolder + "/LogArhiva.txt"));
+            }
+        }
+    }
+}
