@@ -40,14 +40,24 @@ namespace PrileLin.Tests
         /// </summary>
         static string Run(MainWindow window, string task, int clicks = 1)
         {
+            string log = MainWindow.TasksFolder + "/Log" + task + ".txt";
+            window.Form.trayIcon.BalloonTipText = "";
             window.Pick(Array.IndexOf(window.Rows(), task));
             for (int i = 0; i < clicks; i++)
                 window.Click("simpleButton4");
-            string log = MainWindow.TasksFolder + "/Log" + task + ".txt";
+            // The run has ended when its marker is gone, its log is closed and its last balloon
+            // is on the way; that balloon gets a moment more, because Mono shows it from the
+            // worker thread and closing the window under it stalls Mono's X11 driver.
             Stopwatch waited = Stopwatch.StartNew();
-            while (File.Exists(MainWindow.TasksFolder + "/" + task + ".act") || !File.Exists(log) || !File.ReadAllText(log).Contains("Kraj zadatka"))
+            while (File.Exists(MainWindow.TasksFolder + "/" + task + ".act") || !File.Exists(log) || !File.ReadAllText(log).Contains("Kraj zadatka")
+                || !window.Form.trayIcon.BalloonTipText.StartsWith("Kraj backupa"))
             {
                 Assert.True(waited.Elapsed.TotalSeconds < 60, "the run did not end");
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            for (int i = 0; i < 10; i++)
+            {
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
