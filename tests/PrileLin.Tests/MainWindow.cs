@@ -91,10 +91,13 @@ namespace PrileLin.Tests
             return Get<DataGridView>("gridControl1").Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["Naziv"].Value).ToArray();
         }
 
-        public void Pick(int row)
+        /// <summary>
+        /// Clicks the task's row in the grid.
+        /// </summary>
+        public void Pick(string task)
         {
             DataGridView grid = Get<DataGridView>("gridControl1");
-            grid.CurrentCell = grid.Rows[row].Cells["Naziv"];
+            grid.CurrentCell = grid.Rows[Array.IndexOf(Rows(), task)].Cells["Naziv"];
         }
 
         public void Dispose()

@@ -22,7 +22,7 @@ namespace PrileLin.Tests
             {
                 Assert.Equal(new[] { "Dnevni", "Nedeljni" }, window.Rows().OrderBy(name => name));
                 Assert.Equal(window.Rows().Last(), window.Get<TextEdit>("textEdit1").Text);
-                window.Pick(System.Array.IndexOf(window.Rows(), "Nedeljni"));
+                window.Pick("Nedeljni");
                 Assert.Equal("Nedeljni", window.Get<TextEdit>("textEdit1").Text);
                 Assert.Equal("Nedeljni backup", window.Get<MemoEdit>("memoEdit1").Text);
                 Assert.Equal("/home/korisnik/slike", window.Get<ButtonEdit>("buttonEdit1").Text);
@@ -46,19 +46,18 @@ namespace PrileLin.Tests
                 "Dnevni", Daily,
                 "Bez", "Opis\n/src\nk\nl\nhttps://a.example/owncloud/remote.php/webdav\nf\n\n"))
             {
-                string[] rows = window.Rows();
-                window.Pick(System.Array.IndexOf(rows, "Jednom"));
+                window.Pick("Jednom");
                 AssertGroupShown(window, "layoutControlGroup2");
                 Assert.Equal(new System.DateTime(2026, 12, 24), window.Get<DateEdit>("dateEdit1").EditValue);
                 Assert.Equal("21:15", window.Get<TimeEdit>("timeEdit1").Text);
-                window.Pick(System.Array.IndexOf(rows, "Nakon"));
+                window.Pick("Nakon");
                 AssertGroupShown(window, "layoutControlGroup3");
                 Assert.Equal("15", window.Get<TextEdit>("textEdit6").Text);
                 Assert.Equal("ZIPftp.example:21", window.Get<TextEdit>("textEdit4").Text);
-                window.Pick(System.Array.IndexOf(rows, "Dnevni"));
+                window.Pick("Dnevni");
                 AssertGroupShown(window, "layoutControlGroup4");
                 Assert.Equal("02:00", window.Get<TimeEdit>("timeEdit2").Text);
-                window.Pick(System.Array.IndexOf(rows, "Bez"));
+                window.Pick("Bez");
                 AssertGroupShown(window, null);
             }
         }
@@ -82,7 +81,7 @@ namespace PrileLin.Tests
         {
             using (MainWindow window = new MainWindow("Dnevni", Daily, "Nedeljni", Weekly))
             {
-                window.Pick(System.Array.IndexOf(window.Rows(), "Dnevni"));
+                window.Pick("Dnevni");
                 window.Get<MemoEdit>("memoEdit1").Text = "Novi opis";
                 window.Get<ButtonEdit>("buttonEdit1").Text = "/data";
                 window.Get<TextEdit>("textEdit4").Text = "cloud.example";
@@ -103,8 +102,8 @@ namespace PrileLin.Tests
                 window.Get<TimeEdit>("timeEdit1").Text = "21:15";
                 window.Click("simpleButton1");
                 Assert.Equal(new[] { "ZIPftp.example:21", "x/y", "Jednom" }, File.ReadAllLines(MainWindow.TasksFolder + "/Dnevni.zad").Skip(4).Take(3));
-                window.Pick(System.Array.IndexOf(window.Rows(), "Nedeljni"));
-                window.Pick(System.Array.IndexOf(window.Rows(), "Dnevni"));
+                window.Pick("Nedeljni");
+                window.Pick("Dnevni");
                 Assert.Equal("Novi opis", window.Get<MemoEdit>("memoEdit1").Text);
                 Assert.Equal("ZIPftp.example:21", window.Get<TextEdit>("textEdit4").Text);
                 Assert.Equal(new System.DateTime(2026, 12, 24), window.Get<DateEdit>("dateEdit1").EditValue);
@@ -124,7 +123,7 @@ namespace PrileLin.Tests
             string once = "Opis\n/src\nk\nl\nhttps://a.example/owncloud/remote.php/webdav\nf\nJednom\n12/24/2026 00:00:00\n21:15\n";
             using (MainWindow window = new MainWindow("Dnevni", Daily, "Jednom", once, "Nedeljni", Weekly))
             {
-                window.Pick(System.Array.IndexOf(window.Rows(), "Nedeljni"));
+                window.Pick("Nedeljni");
                 window.Get<TimeEdit>("timeEdit3").Text = "02:00";
                 window.Click("simpleButton1");
                 window.Get<TimeEdit>("timeEdit3").Text = "21:15";
@@ -157,7 +156,7 @@ namespace PrileLin.Tests
         {
             using (MainWindow window = new MainWindow("Dnevni", Daily, "Nedeljni", Weekly))
             {
-                window.Pick(System.Array.IndexOf(window.Rows(), "Nedeljni"));
+                window.Pick("Nedeljni");
                 FlyoutPanel flyout = window.Get<FlyoutPanel>("flyoutPanel1");
                 window.Click("simpleButton5");
                 Assert.True(flyout.IsPopupOpen);

@@ -42,7 +42,7 @@ namespace PrileLin.Tests
         {
             string log = MainWindow.TasksFolder + "/Log" + task + ".txt";
             window.Form.trayIcon.BalloonTipText = "";
-            window.Pick(Array.IndexOf(window.Rows(), task));
+            window.Pick(task);
             for (int i = 0; i < clicks; i++)
                 window.Click("simpleButton4");
             // The run has ended when its marker is gone, its log is closed and its last balloon
