@@ -36,40 +36,60 @@ namespace PrileLin.Tests
         }
 
         /// <summary>
-        /// Picks the task, clicks "Pokreni" once or more and waits until the run has ended.
+        /// Picks each task in turn and clicks "Pokreni" for it (a task named twice is clicked
+        /// twice), waits until every run has ended and returns the first task's log. Each click
+        /// waits for the start of the run before it: Mono shows the tray balloons from the
+        /// worker threads, and two shown at once break each other.
         /// </summary>
-        static string Run(MainWindow window, string task, int clicks = 1)
+        static string Run(MainWindow window, params string[] tasks)
         {
-            string log = MainWindow.TasksFolder + "/Log" + task + ".txt";
-            window.Form.trayIcon.BalloonTipText = "";
-            window.Pick(task);
-            for (int i = 0; i < clicks; i++)
-                window.Click("simpleButton4");
-            // The run has ended when its marker is gone, its log is closed and its last balloon
-            // is on the way; that balloon gets a moment more, because Mono shows it from the
-            // worker thread and closing the window under it stalls Mono's X11 driver.
+            Func<string, string> log = task => MainWindow.TasksFolder + "/Log" + task + ".txt";
+            Func<string, string, bool> logged = (task, text) =>
+            {
+                try { return File.ReadAllText(log(task)).Contains(text); }
+                catch (IOException) { return false; }
+            };
             Stopwatch waited = Stopwatch.StartNew();
-            while (File.Exists(MainWindow.TasksFolder + "/" + task + ".act") || !File.Exists(log) || !File.ReadAllText(log).Contains("Kraj zadatka")
-                || !window.Form.trayIcon.BalloonTipText.StartsWith("Kraj backupa"))
+            Action wait = () =>
             {
                 Assert.True(waited.Elapsed.TotalSeconds < 60, "the run did not end");
                 Application.DoEvents();
-                Thread.Sleep(50);
+                Thread.Sleep(5);
+            };
+            window.Form.trayIcon.BalloonTipText = "";
+            foreach (string task in tasks)
+            {
+                window.Pick(task);
+                window.Click("simpleButton4");
+                while (!logged(task, "Početak zadatka"))
+                    wait();
             }
+            // A run has ended when its marker is gone, its log is closed and its last balloon
+            // is on the way; that balloon gets a moment more, because Mono shows it from the
+            // worker thread and closing the window under it stalls Mono's X11 driver.
+            while (tasks.Any(task => File.Exists(MainWindow.TasksFolder + "/" + task + ".act") || !logged(task, "Kraj zadatka"))
+                || window.Form.trayIcon.BalloonTipText == "" || window.Form.trayIcon.BalloonTipText.StartsWith("Početak"))
+                wait();
             for (int i = 0; i < 10; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
-            return File.ReadAllText(log);
+            return File.ReadAllText(log(tasks[0]));
         }
 
         [Fact]
         public void WebDavRunUploadsTheFolderIntoANestedServerFolder()
         {
-            using (MainWindow window = new MainWindow("Webdav", Task(Source(), WebDav, "run/nested")))
+            string source = Source();
+            File.WriteAllBytes(source + "/veliki.bin", new byte[16 << 20]);
+            string other = Source();
+            File.WriteAllText(other + "/a.txt", "Drugi");
+            using (MainWindow window = new MainWindow("Webdav", Task(source, WebDav, "run/nested"), "Drugi", Task(other, WebDav, "drugi")))
             {
-                string log = Run(window, "Webdav", 2);
+                // A double click starts one run; another task started meanwhile runs beside it
+                // and, smaller, ends first.
+                string log = Run(window, "Webdav", "Webdav", "Drugi");
                 Assert.Single(log.Split('\n'), line => line.StartsWith("Početak zadatka: Webdav"));
                 foreach (string file in new[] { "a.txt", "sub/b.txt", "sub/deeper/c.txt" })
                 {
@@ -77,6 +97,9 @@ namespace PrileLin.Tests
                     Assert.Equal(file.Substring(file.Length - 5, 1).ToUpper(), File.ReadAllText(Standins + "/webdav/run/nested/" + file));
                 }
                 Assert.DoesNotContain("Greška", log);
+                Assert.Equal(16 << 20, new FileInfo(Standins + "/webdav/run/nested/veliki.bin").Length);
+                Assert.Equal("Drugi", File.ReadAllText(Standins + "/webdav/drugi/a.txt"));
+                File.Delete(source + "/veliki.bin");
                 log = Run(window, "Webdav");
                 Assert.DoesNotContain("Greška", log);
                 Assert.Contains("c.txt", log);

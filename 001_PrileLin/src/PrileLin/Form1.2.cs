@@ -356,11 +356,11 @@ namespace PrileLin
                 // outer catch then logs and mails that exception as an error.
                 if (InternetGetConnectedState(out desc, 0).ToString().TrimEnd().CompareTo("True") == 0 && server.Substring(0, 6).CompareTo("ZIPftp") != 0)
                 {
-                    szSource = folder;
-                    szDestination = server + "/" + serverFolder;
-                    szURL3 = server + "/" + serverFolder;
-                    szUsername = korisnik;
-                    szPassword = lozinka;
+                    string szSource = folder;
+                    string szDestination = server + "/" + serverFolder;
+                    string szURL3 = server + "/" + serverFolder;
+                    string szUsername = korisnik;
+                    string szPassword = lozinka;
                     HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(szURL3);
                     request.Credentials = new NetworkCredential(szUsername, szPassword);
                     HttpWebResponse response = null;
@@ -455,7 +455,7 @@ namespace PrileLin
                     }
                     // The upload starts only after the whole target folder chain exists on the
                     // server.
-                    recursiveDirectory(szSource, szURL3, taskName);
+                    recursiveDirectory(szSource, szURL3, taskName, szUsername, szPassword);
                 }
                 else
                 {
@@ -537,15 +537,16 @@ namespace PrileLin
         }
 
         /// <summary>
-        /// Uploads the folder source into the WebDAV collection url: each file by PUT, each
-        /// subfolder by MKCOL when it is not there yet and then its contents.
+        /// Uploads the folder source into the WebDAV collection url as the given user: each file
+        /// by PUT, each subfolder by MKCOL when it is not there yet and then its contents.
         /// </summary>
-        private void recursiveDirectory(string source, string url, string taskName)
+        private void recursiveDirectory(string source, string url, string taskName, string szUsername, string szPassword)
         {
             foreach (string file in Directory.GetFiles(source))
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url + "/" + Path.GetFileName(file));
                 request.Credentials = new NetworkCredential(szUsername, szPassword);
+                request.PreAuthenticate = true;
                 request.Method = "PUT";
                 byte[] content = System.IO.File.ReadAllBytes(file);
                 request.ContentLength = content.Length;
@@ -570,7 +571,7 @@ namespace PrileLin
                 {
                     // 405: the collection is there already.
                 }
-                recursiveDirectory(directory, directoryUrl, taskName);
+                recursiveDirectory(directory, directoryUrl, taskName, szUsername, szPassword);
             }
         }
 
