@@ -123,13 +123,17 @@ namespace PrileLin.Tests
         [Fact]
         public void FailedRunIsLoggedAndMailedToTheAdministrator()
         {
-            using (MainWindow window = new MainWindow("Pogresna", Task(Source(), WebDav, "x", "pogresna"), "Kratak", Task(Source(), "ftp", "x")))
+            using (MainWindow window = new MainWindow("Pogresna", Task(Source(), WebDav, "x", "pogresna"), "Kratak", Task(Source(), "ftp", "x"), "FtpPogresna", Task(Source(), "ZIPftp.localhost:2121", "x", "pogresna")))
             {
-                foreach (string task in new[] { "Pogresna", "Kratak" })
+                string[] tasks = { "Pogresna", "Kratak", "FtpPogresna" };
+                foreach (string task in tasks)
+                {
                     Assert.Contains("Greška: ", Run(window, task));
-                Assert.Equal(2, File.ReadAllLines(MainWindow.TasksFolder + "/Greska.txt").Count(line => line.StartsWith("Greška: ")));
-                string[] mails = Directory.GetFiles(Standins + "/mail").Select(File.ReadAllText).Where(mail => mail.Contains("attachment; filename=LogPogresna.txt") || mail.Contains("attachment; filename=LogKratak.txt")).ToArray();
-                Assert.Equal(2, mails.Length);
+                    Assert.Equal("Greška prilikom backupa.", window.Form.trayIcon.BalloonTipText);
+                }
+                Assert.Equal(3, File.ReadAllLines(MainWindow.TasksFolder + "/Greska.txt").Count(line => line.StartsWith("Greška: ")));
+                string[] mails = Directory.GetFiles(Standins + "/mail").Select(File.ReadAllText).Where(mail => tasks.Any(task => mail.Contains("attachment; filename=Log" + task + ".txt"))).ToArray();
+                Assert.Equal(3, mails.Length);
                 foreach (string mail in mails)
                 {
                     Assert.Contains("From: notification@notify.example", mail);

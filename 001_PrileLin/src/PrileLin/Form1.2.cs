@@ -264,12 +264,12 @@ namespace PrileLin
         private void OnCreateTaskRunOnce(string taskName, string folder, string korisnik, string lozinka, string server, string serverFolder)
         {
             Task task = Task.Run(() => { CreateTaskRunOnce(taskName, folder, korisnik, lozinka, server, serverFolder); });
-            // None of the three continuations passes TaskContinuationOptions, so each one runs
-            // whatever the outcome of the run, and their order among themselves is not fixed.
+            // The first two continuations run whatever the outcome of the run, the success notice
+            // only after a run without error; their order among themselves is not fixed.
             // Deleting the .act marker here lets the task be started again.
             task.ContinueWith((antecedent) => { System.IO.File.Delete(filepath + "\\" + taskName + ".act"); });
             task.ContinueWith((antecedent) => { System.IO.File.AppendAllText(filepath + "\\" + "Log" + taskName + ".txt", "Kraj zadatka: " + taskName + " vreme: " + DateTime.Now.ToString() + Environment.NewLine); });
-            task.ContinueWith((antecedent) => { trayIcon.Icon = new Icon(Properties.Resources.Backup___Successful, 40, 40); trayIcon.BalloonTipTitle = "Prilelin"; trayIcon.BalloonTipText = "Kraj backupa." + Environment.NewLine + DateTime.Now.ToString(); trayIcon.BalloonTipIcon = ToolTipIcon.Info; trayIcon.ShowBalloonTip(1000); });
+            task.ContinueWith((antecedent) => { trayIcon.Icon = new Icon(Properties.Resources.Backup___Successful, 40, 40); trayIcon.BalloonTipTitle = "Prilelin"; trayIcon.BalloonTipText = "Kraj backupa." + Environment.NewLine + DateTime.Now.ToString(); trayIcon.BalloonTipIcon = ToolTipIcon.Info; trayIcon.ShowBalloonTip(1000); }, TaskContinuationOptions.OnlyOnRanToCompletion);
         }
         private void simpleButton5_Click_1(object sender, EventArgs e)
         {
@@ -476,9 +476,10 @@ namespace PrileLin
                             }
                         }
 
-                        catch (WebException ex)
+                        catch (WebException)
                         {
-                            MessageBox.Show(ex.Message);
+                            // The outer handler logs and mails the failure.
+                            throw;
                         }
                     }
                     else
@@ -513,6 +514,7 @@ namespace PrileLin
                     System.IO.File.AppendAllText(filepath + "\\Greska.txt", "Greška: " + DateTime.Now.ToString() + ex.Message + Environment.NewLine);
                 }
                 EmailSlanje(filepath + "\\Greska.txt", filepath + "\\" + "Log" + taskName + ".txt");
+                throw;
             }
         }
 
