@@ -396,6 +396,7 @@ namespace PrileLin
                             }
                             catch (WebException ex1)
                             {
+                                ex1.Response?.Close();
                                 postojiFolder = "";
                                 HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(strActualFolder);
                                 requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
@@ -436,6 +437,7 @@ namespace PrileLin
                         }
                         catch (WebException ex1)
                         {
+                            ex1.Response?.Close();
                             postojiFolder = "";
                             HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(szURL3);
                             requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
@@ -572,6 +574,7 @@ namespace PrileLin
                 catch (WebException ex) when ((ex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.MethodNotAllowed)
                 {
                     // 405: the collection is there already.
+                    ex.Response.Close();
                 }
                 recursiveDirectory(directory, directoryUrl, taskName, szUsername, szPassword);
             }
