@@ -148,6 +148,10 @@ namespace PrileLin.Tests
                 Assert.Equal(new[] { "Morate uneti naziv zadatka!", "Zadatak sa ovim nazivom već postoji. Molimo vas unesite drugi naziv!" }, window.Messages);
                 Assert.True(File.Exists(MainWindow.TasksFolder + "/Mesecni.zad"));
                 Assert.Contains("Mesecni", window.Rows());
+                // The task chosen before stays focused, so Save writes it.
+                Assert.Equal("Dnevni", window.Get<TextEdit>("textEdit1").Text);
+                window.Click("simpleButton1");
+                Assert.Equal("Podešavanja su snimljena", window.Messages.Last());
             }
         }
 

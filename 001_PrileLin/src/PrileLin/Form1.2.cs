@@ -209,9 +209,9 @@ namespace PrileLin
 
         private void simpleButton3_Click(object sender, EventArgs e)
         {
-            // The name is captured before GlobalVar.Zadatak is reset and the dialog opens, so the
-            // row chosen earlier can be refocused after the grid reloads.
-            string selectedValue = GlobalVar.Zadatak;
+            // The name is captured before the dialog opens, so the row chosen earlier can be
+            // refocused after the grid reloads.
+            string selectedValue = textEdit1.Text.TrimEnd();
             GlobalVar.Zadatak = "";
             XtraFormNoviZadatak noviZadatak = new XtraFormNoviZadatak();
             noviZadatak.FilePath = filepath;
