@@ -33,10 +33,9 @@ namespace PrileLin
                 string path = "";
                 string modifiedCheck = "";
                 string attachcheck = "";
-                // The six-digit start value can never equal a received year, so the first message
-                // always triggers the year listing. It is declared once per call, so it carries
-                // from one sibling folder to the next, and a new listing is fetched only when the
-                // year differs from the previous message's.
+                // The six-digit start value can never equal a received year, so each folder's
+                // first message always triggers the year listing. A new listing is then fetched
+                // only when the year differs from the previous message's.
                 string mess_year = "500000";
 
                 Folders subfolders = null;
@@ -47,6 +46,7 @@ namespace PrileLin
                     if (sub.Name.CompareTo("All Public Folders") != 0)
                     {
                         modifiedCheck = "True";
+                        mess_year = "500000";
                         try
                         {
                             string sUploadUrl = uploadPath + "/" + sub.Name;
@@ -63,10 +63,10 @@ namespace PrileLin
                             web.Method = "PROPFIND";
                             buffer = System.Text.Encoding.UTF8.GetBytes(xml);
                             web.ContentLength = buffer.Length;
+                            web.ContentType = "application/xml; charset=\"utf-8\"";
                             Stream st = web.GetRequestStream();
                             st.Write(buffer, 0, buffer.Length);
                             st.Close();
-                            web.ContentType = "application/xml; charset=\"utf-8\"";
                             HttpWebResponse res = 
                                 (HttpWebResponse)web.GetResponse();
                             sw = res.GetResponseStream();
@@ -75,16 +75,15 @@ namespace PrileLin
                             // reply are not fetched.
                             responseXmlDoc.XmlResolver = null;
                             responseXmlDoc.Load(sw);
-                            // This matches the qualified name, so entries are found only when the
-                            // server uses the prefix "d" for the DAV namespace.
+                            // The hrefs in the DAV namespace, whatever prefix the server gives it.
                             nl = 
-                                responseXmlDoc.GetElementsByTagName("d:href");
+                                responseXmlDoc.GetElementsByTagName("href", "DAV:");
                             sw.Close();
                             res.Close();
                         }
-                        catch (WebException e2)
+                        catch (System.Exception e2)
                         {
-                            //folder ne postoji(vrati status 404)
+                            //folder ne postoji(vrati status 404) ili odgovor nije XML
                             modifiedCheck = "False";
                             nl = null;
                             using (StreamWriter SW =
@@ -172,10 +171,10 @@ namespace PrileLin
                                                 web1.Method = "PROPFIND";
                                                 buffer = System.Text.Encoding.UTF8.GetBytes(xml);
                                                 web1.ContentLength = buffer.Length;
+                                                web1.ContentType = "application/xml; charset=\"utf-8\"";
                                                 Stream st1 = web1.GetRequestStream();
                                                 st1.Write(buffer, 0, buffer.Length);
                                                 st1.Close();
-                                                web1.ContentType = "application/xml; charset=\"utf-8\"";
                                                 HttpWebResponse res1 =
                                                     (HttpWebResponse)web1.GetResponse();
                                                 sw = res1.GetResponseStream();
@@ -183,14 +182,14 @@ namespace PrileLin
                                                 responseXmlDoc1.XmlResolver = null;
                                                 responseXmlDoc1.Load(sw);
                                                 nl =
-                                                    responseXmlDoc1.GetElementsByTagName("d:href");
+                                                    responseXmlDoc1.GetElementsByTagName("href", "DAV:");
                                                 sw.Close();
                                                 res1.Close();
                                                 modifiedCheck = "True";
                                             }
-                                            catch (WebException e3)
+                                            catch (System.Exception e3)
                                             {
-                                                //folder ne postoji(vrati status 404)
+                                                //folder ne postoji(vrati status 404) ili odgovor nije XML
                                                 modifiedCheck = "False";
                                                 nl = null;
                                                 using (StreamWriter SW =
@@ -330,10 +329,10 @@ namespace PrileLin
                     SW.Dispose();
                 }
                 // The balloon is raised from this handler, so it appears only after an error.
-                trayIcon.Icon = new Icon(PrileLin.Properties.Resources.Backup___Successful,
+                trayIcon.Icon = new Icon(PrileLin.Properties.Resources.Backup___Error,
                                                 40, 40);
                 trayIcon.BalloonTipTitle = "Prilelin";
-                trayIcon.BalloonTipText = "Kraj mail backupa." + Environment.NewLine + DateTime.Now;
+                trayIcon.BalloonTipText = "Greška prilikom mail backupa." + Environment.NewLine + DateTime.Now;
                 trayIcon.BalloonTipIcon = ToolTipIcon.Info;
                 trayIcon.ShowBalloonTip(1000);
             }
