@@ -9,7 +9,7 @@ namespace PrileLin.Forms
         public bool ExportBoundary;
         public bool ExportPileVoidPoints;
         public bool ExportBoundaryPoints;
-        public bool Cancelled;
+        public bool Cancelled = true;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -75,7 +75,7 @@ namespace PrileLin.Forms
             // 
             this.checkExportBoundary.BackColor = System.Drawing.Color.White;
             this.checkExportBoundary.Checked = false;
-            this.checkExportBoundary.ForeColor = System.Drawing.Color.White;
+            this.checkExportBoundary.ForeColor = System.Drawing.SystemColors.ControlText;
             this.checkExportBoundary.Location = new System.Drawing.Point(15, 15);
             this.checkExportBoundary.Name = "checkExportBoundary";
             this.checkExportBoundary.Size = new System.Drawing.Size(123, 17);

@@ -9,8 +9,8 @@ namespace PrileLin.Forms
         public VolumeExportMenu()
         {
             InitializeComponent();
-            // Removes the title-bar buttons so the dialog is normally left through OK or Cancel,
-            // which both set Cancelled.
+            // Removes the title-bar buttons so the dialog is normally left through OK or Cancel;
+            // Cancelled stays true unless OK is pressed.
             ControlBox = false;
 
             // Runs while the Export fields still hold their default false, so every box starts
