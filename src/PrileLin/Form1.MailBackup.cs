@@ -1,13 +1,10 @@
-using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Xml;
-using System.Timers;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Outlook;
-using System.Text;
 using System.Web;
 
 namespace PrileLin

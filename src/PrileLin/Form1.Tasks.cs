@@ -1,6 +1,3 @@
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using System;
 using System.Data;

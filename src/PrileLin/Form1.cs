@@ -2,12 +2,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Data;
-using System.Security.Cryptography;
-using System.Security;
-using System.Security.Principal;
-using System.Security.AccessControl;
 
 namespace PrileLin
 {

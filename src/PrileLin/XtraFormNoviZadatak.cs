@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace PrileLin
