@@ -33,12 +33,10 @@ namespace PrileLin
             }
             else if (comboBoxEdit1.SelectedIndex == 1)
             {
-                var dtL = DateTime.Now;
                 // For the delay schedule the run time is now plus the entered minutes, for example
                 // 14:50 + 15 gives 15:05. That time is checked against other tasks before it is
                 // saved.
-                var mydtL = dtL.AddMinutes(Convert.ToInt32(textEdit6.EditValue));
-                taskTime = mydtL.ToShortTimeString();
+                taskTime = DateTime.Now.AddMinutes(Convert.ToInt32(textEdit6.EditValue)).ToShortTimeString();
             }
             else if (comboBoxEdit1.SelectedIndex == 2)
             {
@@ -76,8 +74,7 @@ namespace PrileLin
             }
             System.IO.File.AppendAllText(filepath + "\\" + gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns["Fajl"]).ToString().TrimEnd(), textEdit5.Text.TrimEnd() + Environment.NewLine);
             System.IO.File.AppendAllText(filepath + "\\" + gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns["Fajl"]).ToString().TrimEnd(), comboBoxEdit1.Text.TrimEnd() + Environment.NewLine);
-            var selectedIndex = comboBoxEdit1.SelectedIndex;
-            switch (selectedIndex)
+            switch (comboBoxEdit1.SelectedIndex)
             {
                 case 0:
                     {
@@ -95,9 +92,7 @@ namespace PrileLin
                     }
                 case 1:
                     {
-                        var dt = DateTime.Now;
-                        var mydt = dt.AddMinutes(Convert.ToInt32(textEdit6.EditValue));
-                        System.IO.File.AppendAllText(filepath + "\\" + gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns["Fajl"]).ToString().TrimEnd(), mydt.ToShortTimeString() + Environment.NewLine);
+                        System.IO.File.AppendAllText(filepath + "\\" + gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns["Fajl"]).ToString().TrimEnd(), DateTime.Now.AddMinutes(Convert.ToInt32(textEdit6.EditValue)).ToShortTimeString() + Environment.NewLine);
                         System.IO.File.AppendAllText(filepath + "\\" + gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns["Fajl"]).ToString().TrimEnd(), textEdit6.Text.TrimEnd() + Environment.NewLine);
                         break;
                     }
@@ -237,24 +232,24 @@ namespace PrileLin
         private void simpleButton4_Click_1(object sender, EventArgs e)
         {
             string selectedValue = textEdit1.Text.TrimEnd();
-            StreamReader strRedear = new StreamReader(filepath + "\\" + selectedValue + ".zad");
+            StreamReader reader = new StreamReader(filepath + "\\" + selectedValue + ".zad");
             // The description line and the schedule type line are skipped. Only the connection
             // fields are needed to start the run.
-            strRedear.ReadLine();
-            string szDestination = strRedear.ReadLine();
-            string szUsername = strRedear.ReadLine();
-            string szPassword = strRedear.ReadLine();
-            string szServer = strRedear.ReadLine();
-            string serverFolder = strRedear.ReadLine();
-            strRedear.ReadLine();
-            strRedear.Close();
+            reader.ReadLine();
+            string szFolder = reader.ReadLine();
+            string szUsername = reader.ReadLine();
+            string szPassword = reader.ReadLine();
+            string szServer = reader.ReadLine();
+            string serverFolder = reader.ReadLine();
+            reader.ReadLine();
+            reader.Close();
             // The .act file marks a run in progress, so a second click while the task is running
             // does nothing. If the process ends before the continuation deletes the marker, the
             // file stays and blocks every later run of this task until it is removed.
             if (!System.IO.File.Exists(filepath + "\\" + selectedValue + ".act"))
             {
                 System.IO.File.Create(filepath + "\\" + selectedValue + ".act").Dispose();
-                OnCreateTaskRunOnce(selectedValue, szDestination, szUsername, szPassword, szServer, serverFolder);
+                OnCreateTaskRunOnce(selectedValue, szFolder, szUsername, szPassword, szServer, serverFolder);
             }
 
         }
@@ -325,11 +320,11 @@ namespace PrileLin
                     // live log is normally the newest file and so falls within the five that are
                     // kept, while older archives beyond those five are deleted before a new
                     // archive is added.
-                    var files = new DirectoryInfo(filepath)
+                    var oldLogs = new DirectoryInfo(filepath)
             .GetFiles("Log" + taskName.ToUpper() + "*.txt")
             .OrderByDescending(x => x.LastWriteTime)
             .Skip(5);
-                    foreach (var file in files)
+                    foreach (var file in oldLogs)
                         file.Delete();
 
                     // Dots, colons and slashes from the current culture's date and time format are
@@ -351,15 +346,11 @@ namespace PrileLin
                 // is not a ZIPftp one. The ZIPftp branch below runs without the connection check.
                 // Substring(0, 6) throws for a server value shorter than six characters, and the
                 // outer catch then logs and mails that exception as an error.
-                if (InternetGetConnectedState(out desc, 0).ToString().TrimEnd().CompareTo("True") == 0 && server.Substring(0, 6).CompareTo("ZIPftp") != 0)
+                if (InternetGetConnectedState(out desc, 0) && server.Substring(0, 6).CompareTo("ZIPftp") != 0)
                 {
-                    string szSource = folder;
-                    string szDestination = server + "/" + serverFolder;
-                    string szURL3 = server + "/" + serverFolder;
-                    string szUsername = korisnik;
-                    string szPassword = lozinka;
-                    HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(szURL3);
-                    request.Credentials = new NetworkCredential(szUsername, szPassword);
+                    string folderUrl = server + "/" + serverFolder;
+                    HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(folderUrl);
+                    request.Credentials = new NetworkCredential(korisnik, lozinka);
                     HttpWebResponse response = null;
                     // For a nested path such as "a/b", the code probes and creates server/a and
                     // then server/a/b in that order. MKCOL needs the parent collection to exist,
@@ -374,7 +365,7 @@ namespace PrileLin
                             try
                             {
                                 HttpWebRequest recheckRequest = (HttpWebRequest)System.Net.WebRequest.Create(strActualFolder);
-                                recheckRequest.Credentials = new NetworkCredential(szUsername, szPassword);
+                                recheckRequest.Credentials = new NetworkCredential(korisnik, lozinka);
                                 response = (HttpWebResponse)recheckRequest.GetResponse();
                                 if (string.Compare(response.StatusDescription, "OK", true) == 0)
                                 {
@@ -384,11 +375,10 @@ namespace PrileLin
                                 {
                                     postojiFolder = "";
                                     HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(strActualFolder);
-                                    requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
+                                    requestDir.Credentials = new NetworkCredential(korisnik, lozinka);
                                     requestDir.PreAuthenticate = true;
                                     requestDir.Method = "MKCOL";
-                                    HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
-                                    response1.Close();
+                                    requestDir.GetResponse().Close();
                                 }
                             }
                             catch (WebException ex1)
@@ -396,11 +386,10 @@ namespace PrileLin
                                 ex1.Response?.Close();
                                 postojiFolder = "";
                                 HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(strActualFolder);
-                                requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
+                                requestDir.Credentials = new NetworkCredential(korisnik, lozinka);
                                 requestDir.PreAuthenticate = true;
                                 requestDir.Method = "MKCOL";
-                                HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
-                                response1.Close();
+                                requestDir.GetResponse().Close();
 
                             }
                             finally
@@ -424,24 +413,22 @@ namespace PrileLin
                             else
                             {
                                 postojiFolder = "";
-                                HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(szURL3);
-                                requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
+                                HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(folderUrl);
+                                requestDir.Credentials = new NetworkCredential(korisnik, lozinka);
                                 requestDir.PreAuthenticate = true;
                                 requestDir.Method = "MKCOL";
-                                HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
-                                response1.Close();
+                                requestDir.GetResponse().Close();
                             }
                         }
                         catch (WebException ex1)
                         {
                             ex1.Response?.Close();
                             postojiFolder = "";
-                            HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(szURL3);
-                            requestDir.Credentials = new NetworkCredential(szUsername, szPassword);
+                            HttpWebRequest requestDir = (HttpWebRequest)System.Net.WebRequest.Create(folderUrl);
+                            requestDir.Credentials = new NetworkCredential(korisnik, lozinka);
                             requestDir.PreAuthenticate = true;
                             requestDir.Method = "MKCOL";
-                            HttpWebResponse response1 = (HttpWebResponse)requestDir.GetResponse();
-                            response1.Close();
+                            requestDir.GetResponse().Close();
 
                         }
                         finally
@@ -454,7 +441,7 @@ namespace PrileLin
                     }
                     // The upload starts only after the whole target folder chain exists on the
                     // server.
-                    recursiveDirectory(szSource, szURL3, taskName, szUsername, szPassword);
+                    recursiveDirectory(folder, folderUrl, taskName, korisnik, lozinka);
                 }
                 else
                 {

@@ -14,16 +14,8 @@ namespace PrileLin
         private string mailFrom = "notification@notify.example";
         System.Data.DataTable dtMailBackup = new DataTable("MyTable");
         string postojiFolder = "";
-        string filesAct = "*.act";
-        string szDestination = "";
         private string filepathBackup;
         string rootFilePath = "";
-        String nalog = "";
-        string szSource = "";
-        string szURL3 = "";
-        string szSourceFile = "";
-        string szUsername = "";
-        string szPassword = "";
         string serverDeoI = "https://";
         string serverDeoII = "/owncloud/remote.php/webdav";
 
@@ -107,7 +99,7 @@ namespace PrileLin
                 comboBoxEdit1.Text = reader.ReadLine();
                 // With no schedule, all four schedule groups are hidden and no further lines are
                 // read.
-                if (comboBoxEdit1.Text.TrimEnd()?.CompareTo("") == 0)
+                if (comboBoxEdit1.Text.TrimEnd().CompareTo("") == 0)
                 {
                     layoutControlGroup2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                     layoutControlGroup3.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -118,8 +110,7 @@ namespace PrileLin
                 {
                     // The index comes from the text just loaded, so the cases follow the combo's
                     // item order: one-off, interval, daily, weekly.
-                    int scheduleType = comboBoxEdit1.SelectedIndex;
-                    switch (scheduleType)
+                    switch (comboBoxEdit1.SelectedIndex)
                     {
                         case 0:
                             dateEdit1.EditValue = reader.ReadLine();
