@@ -13,7 +13,7 @@ namespace PrileLin
     {
         //Funkcija koja se rekurzivno poziva da bi uzela sve emailove iz 
         //svih subfoldera
-        private void recursiveMail(Folders subirs, 
+        private void recursiveMail(Folders folders, 
                                   string uploadPath,
                                   string szUsername,
                                   string szPassword)
@@ -22,10 +22,9 @@ namespace PrileLin
             {
                 Byte[] buffer = null;
                 string xml = "";
-                Stream sw = null;
+                Stream responseStream = null;
                 XmlNodeList nl = null;
                 string subject = "";
-                string caption = "";
                 string sender = "";
                 string path = "";
                 string modifiedCheck = "";
@@ -35,8 +34,7 @@ namespace PrileLin
                 // only when the year differs from the previous message's.
                 string mess_year = "500000";
 
-                Folders subfolders = null;
-                foreach (Microsoft.Office.Interop.Outlook.Folder sub in subirs)
+                foreach (Microsoft.Office.Interop.Outlook.Folder sub in folders)
                 {
                     // This is a case-sensitive comparison; the folder and its whole subtree are
                     // skipped.
@@ -66,19 +64,19 @@ namespace PrileLin
                             st.Close();
                             HttpWebResponse res = 
                                 (HttpWebResponse)web.GetResponse();
-                            sw = res.GetResponseStream();
+                            responseStream = res.GetResponseStream();
                             XmlDocument responseXmlDoc = new XmlDocument();
                             // With no resolver, DTDs or external entities named in the server's
                             // reply are not fetched.
                             responseXmlDoc.XmlResolver = null;
-                            responseXmlDoc.Load(sw);
+                            responseXmlDoc.Load(responseStream);
                             // The hrefs in the DAV namespace, whatever prefix the server gives it.
                             nl = 
                                 responseXmlDoc.GetElementsByTagName("href", "DAV:");
-                            sw.Close();
+                            responseStream.Close();
                             res.Close();
                         }
-                        catch (System.Exception e2)
+                        catch (System.Exception)
                         {
                             //folder ne postoji(vrati status 404) ili odgovor nije XML
                             modifiedCheck = "False";
@@ -121,11 +119,11 @@ namespace PrileLin
                                         // plain SMTP address, so the display name is used instead.
                                         if (item.SenderEmailType == "EX")
                                         {
-                                            caption = item.SenderName;
+                                            sender = item.SenderName;
                                         }
                                         else
                                         {
-                                            caption = item.SenderEmailAddress;
+                                            sender = item.SenderEmailAddress;
                                         }
 
                                         //brise nezeljene karaktere
@@ -134,14 +132,12 @@ namespace PrileLin
                                             // The null-conditional leaves a null subject or sender
                                             // null. Concatenation then treats null as empty.
                                             subject = subject?.Replace(chr, '_');
-                                            caption = caption?.Replace(chr, '_');
+                                            sender = sender?.Replace(chr, '_');
                                         }
 
                                         //skladisti godinu poruke
                                         int mess_new =
                                             item.ReceivedTime.Year;
-                                        int mess_month =
-                                            item.ReceivedTime.Month;
                                         // The year folder is listed again only on a change of
                                         // year. Messages that alternate between years cause one
                                         // listing per change.
@@ -174,17 +170,17 @@ namespace PrileLin
                                                 st1.Close();
                                                 HttpWebResponse res1 =
                                                     (HttpWebResponse)web1.GetResponse();
-                                                sw = res1.GetResponseStream();
+                                                responseStream = res1.GetResponseStream();
                                                 XmlDocument responseXmlDoc1 = new XmlDocument();
                                                 responseXmlDoc1.XmlResolver = null;
-                                                responseXmlDoc1.Load(sw);
+                                                responseXmlDoc1.Load(responseStream);
                                                 nl =
                                                     responseXmlDoc1.GetElementsByTagName("href", "DAV:");
-                                                sw.Close();
+                                                responseStream.Close();
                                                 res1.Close();
                                                 modifiedCheck = "True";
                                             }
-                                            catch (System.Exception e3)
+                                            catch (System.Exception)
                                             {
                                                 //folder ne postoji(vrati status 404) ili odgovor nije XML
                                                 modifiedCheck = "False";
@@ -227,7 +223,7 @@ namespace PrileLin
                                                     .Replace(".", "_")
                                                     .Replace(":", "_")
                                                     .Replace("/", "_") 
-                                                    + "_" + caption;
+                                                    + "_" + sender;
 
                                         // The cap keeps the full path, with ".msg" added, at 253
                                         // characters at most, under the 260-character Windows path
@@ -300,8 +296,7 @@ namespace PrileLin
                         }
                         // The remote URL gets the folder name appended, so the server path mirrors
                         // the mail folder tree. The name is not URL-encoded.
-                        subfolders = sub.Folders;
-                        recursiveMail(subfolders,
+                        recursiveMail(sub.Folders,
                                         uploadPath + "/" + 
                                         sub.Name,
                                         szUsername,
