@@ -38,19 +38,19 @@ namespace BELMETO.Models
                 }
 
                 double thickness = 0;
-                string thicknessIndex = "";
+                string thicknessText = "";
                 if (isBreakLine)
                 {
-                    thicknessIndex = args[14];
+                    thicknessText = args[14];
                 }
                 else
                 {
-                    thicknessIndex = args[13];
+                    thicknessText = args[13];
                 }
 
                 // The TryParse result is ignored, so an unparseable thickness leaves 0 rather than
                 // a fallback.
-                double.TryParse(thicknessIndex, out thickness);
+                double.TryParse(thicknessText, out thickness);
                 Thickness = thickness;
             }
             public override Feature Copy()
