@@ -453,19 +453,11 @@ namespace PrileLin
                         // the settings folder.
                         ZipFile.CreateFromDirectory(folder, lastBackupFile);
                         string uri = "ftp://" + server.Substring(3, server.Length - 3) + "/" + serverFolder + "/";
-                        try
+                        // A failed upload goes to the outer handler, which logs and mails it.
+                        using (WebClient client = new WebClient())
                         {
-                            using (WebClient client = new WebClient())
-                            {
-                                client.Credentials = new System.Net.NetworkCredential(korisnik, lozinka);
-                                client.UploadFile(uri + "/" + new FileInfo(lastBackupFile).Name, "STOR", lastBackupFile);
-                            }
-                        }
-
-                        catch (WebException)
-                        {
-                            // The outer handler logs and mails the failure.
-                            throw;
+                            client.Credentials = new System.Net.NetworkCredential(korisnik, lozinka);
+                            client.UploadFile(uri + "/" + new FileInfo(lastBackupFile).Name, "STOR", lastBackupFile);
                         }
                     }
                     else
